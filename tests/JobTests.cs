@@ -33,7 +33,7 @@ namespace SAP_Template.Models.Tests
 		}
 
 		[Fact]
-		public void J1_DefaultContextUsesConfiguredConnectionString()
+		public void DefaultContextUsesConfiguredConnectionString()
 		{
 			var db = new FrameworkAppDataContext();
 			Assert.Equal(ConfigurationManager.ConnectionStrings["FrameworkConnectionString"].ConnectionString, db.Connection.ConnectionString);
@@ -41,7 +41,7 @@ namespace SAP_Template.Models.Tests
 		}
 
 		[Fact]
-		public void J2_J5_InsertGetsDatabaseIdAndAnotherContextReadsIt()
+		public void InsertGetsDatabaseIdAndAnotherContextReadsIt()
 		{
 			var connection = new SqlServerStandIn(this.file);
 			var db = new FrameworkAppDataContext(connection);
@@ -56,7 +56,7 @@ namespace SAP_Template.Models.Tests
 		}
 
 		[Fact]
-		public void J3_TopLevelsListsTopLevelEntriesOnly()
+		public void TopLevelsListsTopLevelEntriesOnly()
 		{
 			var db = this.Open();
 			var home = this.Add(db, "Home", 0, 1);
@@ -69,7 +69,7 @@ namespace SAP_Template.Models.Tests
 		}
 
 		[Fact]
-		public void J4_QueriesLayouts()
+		public void QueriesLayouts()
 		{
 			var db = this.Open();
 			this.Add(db, "Home", 0, 2);
@@ -83,7 +83,7 @@ namespace SAP_Template.Models.Tests
 		}
 
 		[Fact]
-		public void J6_ChangedPropertyIsStoredAndNotified()
+		public void ChangedPropertyIsStoredAndNotified()
 		{
 			var db = this.Open();
 			var layout = this.Add(db, "Home", 0, 1);
@@ -97,7 +97,7 @@ namespace SAP_Template.Models.Tests
 		}
 
 		[Fact]
-		public void J7_RemovedLayoutIsGone()
+		public void RemovedLayoutIsGone()
 		{
 			var db = this.Open();
 			var layout = this.Add(db, "Home", 0, 1);
